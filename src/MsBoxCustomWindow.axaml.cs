@@ -10,7 +10,7 @@ using MessageBox.Avalonia.Models;
 
 namespace MessageBox.Avalonia.Views
 {
-    public class MsBoxCustomWindow : BaseWindow, IWindowGetResult<string>
+    public partial class MsBoxCustomWindow : BaseWindow, IWindowGetResult<string>
     {
         internal Grid TestGrid;
 

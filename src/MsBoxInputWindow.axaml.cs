@@ -10,7 +10,7 @@ using MessageBox.Avalonia.Models;
 
 namespace MessageBox.Avalonia.Views
 {
-    public class MsBoxInputWindow : BaseWindow, IWindowGetResult<MessageWindowResultDTO>
+    public partial class MsBoxInputWindow : BaseWindow, IWindowGetResult<MessageWindowResultDTO>
     {
         internal Grid ContentGrid;
         internal TextBox InputBox;

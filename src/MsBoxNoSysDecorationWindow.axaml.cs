@@ -8,7 +8,7 @@ using MessageBox.Avalonia.BaseWindows.Base;
 
 namespace MessageBox.Avalonia.Views
 {
-    public class MsBoxNoSysDecorationWindow : BaseWindow, IWindowGetResult<string>
+    public partial class MsBoxNoSysDecorationWindow : BaseWindow, IWindowGetResult<string>
     {
         public string ButtonResult { get; set; } = null;
 

@@ -4,14 +4,13 @@ using Avalonia.Controls;
 using Avalonia.Input;
 using Avalonia.Markup.Xaml;
 using Avalonia.VisualTree;
-using norreRio.UI.Avalonia.Utility;
 using MessageBox.Avalonia.Extensions;
 using MessageBox.Avalonia.BaseWindows.Base;
 using MessageBox.Avalonia.Enums;
 
 namespace MessageBox.Avalonia.Views
 {
-    public class MsBoxStandardWindow : BaseWindow, IWindowGetResult<ButtonResult>
+    public partial class MsBoxStandardWindow : BaseWindow, IWindowGetResult<ButtonResult>
     {
         /// <summary>
         /// Stays None until a choice is recorded.

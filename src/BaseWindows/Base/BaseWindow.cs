@@ -1,0 +1,8 @@
+using Avalonia.Controls;
+
+namespace MessageBox.Avalonia.BaseWindows.Base
+{
+    public class BaseWindow : Window
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace MessageBox.Avalonia.BaseWindows.Base
+{
+    public interface IWindowGetResult<T>
+    {
+        T GetResult();
+    }
+}

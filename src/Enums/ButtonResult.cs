@@ -1,0 +1,12 @@
+namespace MessageBox.Avalonia.Enums
+{
+    public enum ButtonResult
+    {
+        None,
+        Ok,
+        Yes,
+        No,
+        Abort,
+        Cancel
+    }
+}
