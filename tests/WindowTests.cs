@@ -168,7 +168,7 @@ namespace MessageBox.Avalonia.Tests
                 Assert.True(Single<TextBox>(full, t => t.Classes.Contains("header")).IsEffectivelyVisible);
                 Assert.True(Single<Image>(full, _ => true).IsEffectivelyVisible);
                 Ui.Press(full, PhysicalKey.C, RawInputModifiers.Control);
-                Assert.Equal("Copy me", full.Clipboard!.GetTextAsync().Result);
+                Assert.Equal("Copy me", full.Clipboard!.TryGetTextAsync().Result);
             }
         }
 
