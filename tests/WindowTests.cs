@@ -152,20 +152,25 @@ namespace MessageBox.Avalonia.Tests
         [AvaloniaFact]
         public void EveryBoxHidesAnEmptyHeaderAndMissingImageAndCopiesTheMessage()
         {
-            Func<AbstractMsBoxViewModel, Window>[] opens =
+            Func<Action<AbstractMsBoxViewModel>, Window>[] opens =
             {
-                vm => Open(new MsBoxStandardWindow(), w => new MsBoxStandardViewModel(w), vm),
-                vm => Open(new MsBoxCustomWindow(), w => new MsBoxCustomViewModel(w), vm),
-                vm => Open(new MsBoxInputWindow(), w => new MsBoxInputViewModel(w), vm),
-                vm => Open(new MsBoxNoSysDecorationWindow(), w => new MsBoxNoSysDecorationViewModel(w), vm)
+                fill => Open(new MsBoxStandardWindow(), w => new MsBoxStandardViewModel(w), fill),
+                fill => Open(new MsBoxCustomWindow(), w => new MsBoxCustomViewModel(w), fill),
+                fill => Open(new MsBoxInputWindow(), w => new MsBoxInputViewModel(w), fill),
+                fill => Open(new MsBoxNoSysDecorationWindow(), w => new MsBoxNoSysDecorationViewModel(w), fill)
             };
             foreach (var open in opens)
             {
-                var plain = open(new Content());
+                var plain = open(_ => { });
                 Assert.False(Single<TextBox>(plain, t => t.Classes.Contains("header")).IsEffectivelyVisible);
                 Assert.False(Single<Image>(plain, _ => true).IsEffectivelyVisible);
 
-                var full = open(new Content { ContentHeader = "Header", ImagePath = new DrawingImage(), ContentMessage = "Copy me" });
+                var full = open(vm =>
+                {
+                    vm.ContentHeader = "Header";
+                    vm.ImagePath = new DrawingImage();
+                    vm.ContentMessage = "Copy me";
+                });
                 Assert.True(Single<TextBox>(full, t => t.Classes.Contains("header")).IsEffectivelyVisible);
                 Assert.True(Single<Image>(full, _ => true).IsEffectivelyVisible);
                 Ui.Press(full, PhysicalKey.C, RawInputModifiers.Control);
@@ -176,23 +181,14 @@ namespace MessageBox.Avalonia.Tests
         private static T Single<T>(Window window, Func<T, bool> match) =>
             window.GetVisualDescendants().OfType<T>().Single(match);
 
-        private static Window Open<TWindow>(TWindow window, Func<TWindow, AbstractMsBoxViewModel> create, AbstractMsBoxViewModel content)
-            where TWindow : Window
+        private static Window Open<TWindow>(TWindow window, Func<TWindow, AbstractMsBoxViewModel> create,
+            Action<AbstractMsBoxViewModel> fill) where TWindow : Window
         {
             var vm = create(window);
-            vm.ContentHeader = content.ContentHeader;
-            vm.ContentMessage = content.ContentMessage;
-            vm.ImagePath = content.ImagePath;
+            fill(vm);
             window.DataContext = vm;
             window.Show();
             return window;
-        }
-
-        private class Content : AbstractMsBoxViewModel
-        {
-            public Content() : base(new Window())
-            {
-            }
         }
     }
 }
