@@ -35,9 +35,9 @@ namespace MessageBox.Avalonia.Views
             base.OnOpened(e);
             // Runs only when the bound SizeToContent isn't already Height, so a window already
             // sized that way keeps its width.
-            if (this.SizeToContent != global::Avalonia.Controls.SizeToContent.Height)
+            if (this.SizeToContent != SizeToContent.Height)
             {
-                this.SizeToContent = global::Avalonia.Controls.SizeToContent.Height;
+                this.SizeToContent = SizeToContent.Height;
                 // Width grows by 2 only alongside the switch to Height sizing.
                 this.Width += 2;
             }
